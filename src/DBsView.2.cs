@@ -14,11 +14,11 @@ namespace DcDBsView
     public class FieldInfo : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TextBox textBox1;
+        protected System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.Label label2;
+        protected System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox comboBox1;
 
         public string headText;
@@ -246,6 +246,142 @@ namespace DcDBsView
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "字段信息";
             this.Load += new System.EventHandler(this.FieldInfo_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+
+    public class FieldModify : FieldInfo
+    {
+        public string srcTableName;
+
+        public string colName;
+
+        public FieldModify()
+        {
+            this.textBox1.ReadOnly = true;
+            this.label2.Text = "字段：";
+            this.label1.Text = "请选择字段的新数据类型：";
+            this.Text = "修改字段";
+            this.Load += new System.EventHandler(this.FieldModify_Load);
+        }
+
+        private void FieldModify_Load(object sender, EventArgs e)
+        {
+            this.textBox1.Text = colName;
+        }
+
+        /// <summary>
+        /// The statement that changes colName of srcTableName to the type chosen on OK, in the
+        /// driver's dialect.
+        /// </summary>
+        public string alterSql
+        {
+            get
+            {
+                if (this.driver == "ORACLE")
+                    return "ALTER TABLE " + srcTableName + " MODIFY " + colName + " " + fldDataType;
+                return "ALTER TABLE " + srcTableName + " ALTER COLUMN " + colName + " " + fldDataType;
+            }
+        }
+    }
+
+    public class ReNameField : System.Windows.Forms.Form
+    {
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Label label1;
+
+        public string fldName;
+
+        public ReNameField()
+        {
+            this.InitializeComponent();
+        }
+
+        private void ReNameField_Load(object sender, EventArgs e)
+        {
+            this.textBox1.Text = fldName;
+        }
+
+        //确定按钮
+        private void button1_Click(object sender, System.EventArgs e)
+        {
+            if (textBox1.Text == "")
+            {
+                MessageBox.Show("字段名不能为空！");
+                return;
+            }
+            this.fldName = textBox1.Text;
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.label1 = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new System.Drawing.Point(42, 43);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new System.Drawing.Size(230, 21);
+            this.textBox1.TabIndex = 1;
+            // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(52, 85);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(75, 23);
+            this.button1.TabIndex = 2;
+            this.button1.Text = "确定(&O)";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.button2.Location = new System.Drawing.Point(197, 85);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(75, 23);
+            this.button2.TabIndex = 3;
+            this.button2.Text = "取消(&C)";
+            this.button2.UseVisualStyleBackColor = true;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(15, 22);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(125, 12);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "请输入字段的新名称：";
+            // 
+            // ReNameField
+            // 
+            this.AcceptButton = this.button1;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.button2;
+            this.ClientSize = new System.Drawing.Size(312, 133);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.textBox1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ReNameField";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "重命名";
+            this.Load += new System.EventHandler(this.ReNameField_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
