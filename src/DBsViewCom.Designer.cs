@@ -326,6 +326,7 @@ namespace DcDBsView
             this.TSMRefresh1.Name = "TSMRefresh1";
             this.TSMRefresh1.Size = new System.Drawing.Size(118, 22);
             this.TSMRefresh1.Text = "刷新";
+            this.TSMRefresh1.Click += new System.EventHandler(this.TSMRefresh_Click);
             // 
             // toolStripSeparator11
             // 
@@ -533,6 +534,7 @@ namespace DcDBsView
             this.TSMRefresh3.Name = "TSMRefresh3";
             this.TSMRefresh3.Size = new System.Drawing.Size(118, 22);
             this.TSMRefresh3.Text = "刷新";
+            this.TSMRefresh3.Click += new System.EventHandler(this.TSMRefresh_Click);
             // 
             // toolStripSeparator14
             // 
