@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts what the tests and the example need: a MariaDB server on loopback with the database
 # shop and the user dbsview (password dbsview), holding the example's Orders table, and the
-# example's Access file, a SQLite file named C:\shop.mdb in the working directory.
+# example's Access file, a SQLite file named C:\shop.mdb in the working directory; and CUPS with
+# the default printer PDF (cups-pdf, which writes each job as a PDF file to ~/PDF).
 set -euo pipefail
 here=$(cd "$(dirname "$0")/.." && pwd)
 if ! mariadb-admin ping --silent >/dev/null 2>&1; then
@@ -15,3 +16,9 @@ mariadb -e "CREATE DATABASE IF NOT EXISTS shop CHARACTER SET utf8mb4;
   GRANT ALL ON shop.* TO 'dbsview'@'%'; GRANT ALL ON shop.* TO 'dbsview'@'localhost';"
 mariadb shop < "$here/example/shop.sql"
 rm -f 'C:\shop.mdb' && sqlite3 'C:\shop.mdb' < "$here/example/shop.sql"
+if ! lpstat -r 2>/dev/null | grep -q "is running"; then
+  cupsd
+  for i in $(seq 30); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 1; done
+fi
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+lpadmin -d PDF

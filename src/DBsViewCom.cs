@@ -1080,7 +1080,7 @@ namespace DcDBsView
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string exportFile = saveFileDialog1.FileName;
-                string s = exportFile.Substring(0, exportFile.LastIndexOf("\\"));
+                string s = Path.GetDirectoryName(exportFile);
                 exportPath = s;
                 int rows = currentDGV.Rows.Count;
                 int columns = currentDGV.Columns.Count;
@@ -1382,8 +1382,8 @@ namespace DcDBsView
                                     (int)arrColumnWidths[j], this.iHeaderHeight));
                                 e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)arrColumnLefts[j], iTopMargin,
                                     (int)arrColumnWidths[j], this.iHeaderHeight));
-                                e.Graphics.DrawString(DGVCol.HeaderText, DGVCol.InheritedStyle.Font,
-                                    new SolidBrush(DGVCol.InheritedStyle.ForeColor),
+                                e.Graphics.DrawString(DGVCol.HeaderText, DGVCol.HeaderCell.InheritedStyle.Font,
+                                    new SolidBrush(DGVCol.HeaderCell.InheritedStyle.ForeColor),
                                     new RectangleF((int)arrColumnLefts[j], iTopMargin,
                                     (int)arrColumnWidths[j], iHeaderHeight), strFormat);
                                 j += 1;
