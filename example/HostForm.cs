@@ -32,11 +32,6 @@ namespace DcDBsViewExample
             this.viewControl.BringToFront();
         }
 
-        public DBsView View
-        {
-            get { return this.view; }
-        }
-
         public void Open(string url)
         {
             DCEventArg arg = new DCEventArg();

@@ -26,7 +26,7 @@ namespace DcDBsView.Tests
                 "INSERT INTO Items VALUES (1, 'Zhang', 3)", "INSERT INTO Items VALUES (2, 'Li', 5)",
                 "INSERT INTO Items VALUES (3, 'Wang', 2)");
             Host.Show();
-            View = (DBsViewCom)Control.FromHandle(new IntPtr(Host.View.WinHandle));
+            foreach (Control control in Host.Controls) if (control is DBsViewCom) View = (DBsViewCom)control;
             Grid = Modal.Get<DataGridView>(View, "dataGridView1");
             Host.Open(driver == "ACCESS" ? "DBMS://x/C:\\test.mdb/Items?driver=ACCESS"
                 : "DBMS://dbsview:dbsview@127.0.0.1/shop/Items?driver=" + driver);
