@@ -131,8 +131,8 @@ namespace DcDBsView
                     break;
                 case "数字":fldDataType = "NUMERIC";
                     break;
-                // Oracle's "数值" entry becomes LONG.
-                case "数值":fldDataType = "LONG";
+                // Oracle's "数值" entry becomes NUMBER.
+                case "数值":fldDataType = "NUMBER";
                     break;
                 case "货币":fldDataType = "MONEY";
                     break;

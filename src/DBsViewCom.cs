@@ -177,6 +177,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                tablePK = null;
                 MessageBox.Show(err.Message, "数据库视窗", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -448,6 +449,7 @@ namespace DcDBsView
                     modifyRowValue[i] = (string)dataGridView1.Rows[xIndex].Cells[i].Value;
                 }
                 GetDbPrimaryKey();
+                if (tablePK == null) return;
                 if (tablePK.Rows.Count > 0)
                 {
                     GetDbPKValue();
@@ -505,6 +507,7 @@ namespace DcDBsView
             if (MessageBox.Show("确定要删除所选记录吗？", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 GetDbPrimaryKey();
+                if (tablePK == null) return;
                 strSql = "";
                 if (tablePK.Rows.Count < 1)
                 {
@@ -590,6 +593,7 @@ namespace DcDBsView
                 else
                 {
                     GetDbPrimaryKey();
+                    if (tablePK == null) return;
                     bool needRefresh = false;
                     foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                     {
@@ -1008,6 +1012,7 @@ namespace DcDBsView
             if (drlt == DialogResult.OK)
             {
                 GetDbPrimaryKey();
+                if (tablePK == null) return;
                 if (tablePK.Rows.Count > 0)
                 {
                     GetDbPKValue();
@@ -1037,6 +1042,7 @@ namespace DcDBsView
                     return;
                 }
                 oleDbConn.Close();
+                table.Columns.RemoveAt(yIndex);
                 dataGridView1.Columns.Remove(dataGridView1.Columns[yIndex]);
             }
         }
@@ -1442,6 +1448,7 @@ namespace DcDBsView
             if (addOrModify == 1)
             {
                 GetDbPrimaryKey();
+                if (tablePK == null) return;
                 if (tablePK.Rows.Count > 0)
                 {
                     GetDbPKValue();

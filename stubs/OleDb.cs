@@ -46,6 +46,9 @@ namespace System.Data.OleDb
                 mariaDb.Password = Value(oleDb, "Password");
                 mariaDb.Database = Value(oleDb, "Initial Catalog");
                 Open(MySqlConnectorFactory.Instance, mariaDb.ConnectionString);
+                // MariaDB's Oracle mode takes Oracle's types, such as NUMBER.
+                if (provider == "OraOLEDB.Oracle.1")
+                    using (DbCommand command = CreateCommand("SET SESSION sql_mode = 'ORACLE'")) command.ExecuteNonQuery();
             }
             else
             {

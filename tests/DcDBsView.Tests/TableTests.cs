@@ -138,20 +138,22 @@ namespace DcDBsView.Tests
             }
         }
 
-        [Fact]
-        public void AddFieldAltersTheTableWithTheChosenType()
+        [Theory]
+        [InlineData("ACCESS", "整型", "SELECT type FROM pragma_table_info('Items') WHERE name = 'note'", "INT")]
+        [InlineData("ORACLE", "数值", "SELECT DATA_TYPE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = 'shop' AND TABLE_NAME = 'Items' AND COLUMN_NAME = 'note'", "double")]
+        public void AddFieldAltersTheTableWithTheChosenType(string driver, string type, string query, string expected)
         {
-            using (Session s = new Session("ACCESS"))
+            using (Session s = new Session(driver))
             using (new Modal(form =>
             {
                 form.Controls["textBox1"].Text = "note";
-                form.Controls["comboBox1"].Text = "整型";
+                form.Controls["comboBox1"].Text = type;
                 ((Button)form.Controls["button1"]).PerformClick();
             }))
             {
                 s.Click(-1, 1, MouseButtons.Right);
                 s.Menu("TSMAddCol");
-                Assert.Equal(new[] { "note|INT" }, s.Rows("SELECT name, type FROM pragma_table_info('Items') WHERE name = 'note'"));
+                Assert.Equal(new[] { expected }, s.Rows(query));
                 Assert.Equal("note", s.Grid.Columns[3].HeaderText);
             }
         }
@@ -180,16 +182,48 @@ namespace DcDBsView.Tests
         public void DeleteFieldDropsTheColumnButRefusesAKeyColumn()
         {
             using (Session s = new Session("SQLSERVER"))
-            using (Modal modal = new Modal(null, DialogResult.OK))
             {
-                s.Click(-1, 2, MouseButtons.Right);
-                s.Menu("TSMDelCol");
-                s.Click(-1, 0, MouseButtons.Right);
-                s.Menu("TSMDelCol");
-                Assert.Equal(new[] { "id", "customer" }, s.Rows("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = 'shop' AND TABLE_NAME = 'Items' ORDER BY ORDINAL_POSITION"));
-                Assert.Equal(2, s.Grid.Columns.Count);
-                Assert.Equal(3, modal.Messages.Count);
-                Assert.StartsWith("此字段不能被删除！", modal.Messages[2]);
+                s.Execute("ALTER TABLE Items ADD note VARCHAR(20)");
+                s.Menu("TSMRefresh1");
+                using (new Modal(null, DialogResult.OK))
+                {
+                    s.Click(-1, 2, MouseButtons.Right);
+                    s.Menu("TSMDelCol");
+                }
+                // The text column now in the dropped column's place is written as text.
+                using (new Modal())
+                {
+                    s.Click(1, 1, MouseButtons.Right);
+                    s.Menu("TSMModify");
+                    s.Edit(1, 2, "x");
+                    s.Click(0, 0);
+                }
+                using (Modal modal = new Modal(null, DialogResult.OK))
+                {
+                    s.Click(-1, 0, MouseButtons.Right);
+                    s.Menu("TSMDelCol");
+                    Assert.Equal(2, modal.Messages.Count);
+                    Assert.StartsWith("此字段不能被删除！", modal.Messages[1]);
+                }
+                Assert.Equal(new[] { "id", "customer", "note" }, s.Rows("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = 'shop' AND TABLE_NAME = 'Items' ORDER BY ORDINAL_POSITION"));
+                Assert.Equal(3, s.Grid.Columns.Count);
+                Assert.Equal(new[] { "2|Li|x" }, s.Rows("SELECT * FROM Items WHERE id = 2"));
+            }
+        }
+
+        [Fact]
+        public void DeleteAndModifyRecordStopWhenTheKeyLookupFails()
+        {
+            using (Session s = new Session("ACCESS"))
+            using (Modal modal = new Modal())
+            {
+                System.IO.File.Delete("C:\\test.mdb");
+                s.Click(0, 0, MouseButtons.Right);
+                s.Menu("TSMDel");
+                s.Menu("TSMModify");
+                Assert.Equal(4, modal.Messages.Count);
+                Assert.Equal(Seeded, Joined(s.Shown(s.Grid)));
+                Assert.True(s.Grid.Rows[0].ReadOnly);
             }
         }
     }
