@@ -118,8 +118,9 @@ namespace DcDBsView
                             else if (this.driver == "SQLSERVER")
                                 fldDataType = "BIGINT";
                     break;
-                // Single-precision and plain float both map to FLOAT.
-                case "单精度浮点数":
+                // Single precision is REAL, as FLOAT is Access's double.
+                case "单精度浮点数":fldDataType = "REAL";
+                    break;
                 case "浮点数":fldDataType = "FLOAT";
                     break;
                 case "双精度浮点数":fldDataType = "DOUBLE";

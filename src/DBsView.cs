@@ -239,9 +239,8 @@ namespace DcDBsView
                             }
                             else
                                 MessageBox.Show("请检查URL参数是否正确。", "出错");
-                            // These assignments also run after an unknown driver message, so the
-                            // view gets the raw scheme and an empty connection string and
-                            // LinkDataTable is still called.
+                            // An unknown driver or parameter leaves conStr empty: the view stays as it was.
+                            if (conStr == "") return null;
                             this.dbsView.driver = driver;
                             this.dbsView.conStr = conStr;
                             this.dbsView.dataTableName = query;

@@ -87,6 +87,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                oleDbConn.Close();
                 MessageBox.Show(err.Message.ToString(), "数据库错误",
                     MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Warning);
                 return;
@@ -101,6 +102,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                oleDbConn.Close();
                 MessageBox.Show(err.Message.ToString(), "数据库错误",
                     MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Warning);
                 return;
@@ -177,6 +179,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                oleDbConn.Close();
                 tablePK = null;
                 MessageBox.Show(err.Message, "数据库视窗", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -215,6 +218,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                oleDbConn.Close();
                 MessageBox.Show(err.Message, "数据库错误！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -287,7 +291,8 @@ namespace DcDBsView
                         }
                         catch (Exception err)
                         {
-                            MessageBox.Show(err.ToString());
+                            oleDbConn.Close();
+                            MessageBox.Show(err.Message);
                         }
                         break;
                     case "returnView":
@@ -320,7 +325,8 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.ToString());
+                oleDbConn.Close();
+                MessageBox.Show(err.Message);
             }
         }
 
@@ -495,6 +501,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                oleDbConn.Close();
                 MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -560,6 +567,7 @@ namespace DcDBsView
                 }
                 catch (Exception err)
                 {
+                    oleDbConn.Close();
                     MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
@@ -650,6 +658,7 @@ namespace DcDBsView
                         }
                         catch (Exception err)
                         {
+                            oleDbConn.Close();
                             MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;                            
                         }
@@ -756,6 +765,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                oleDbConn.Close();
                 MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 rtnEndEdit = 7;
                 return;
@@ -901,6 +911,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
+                oleDbConn.Close();
                 MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.None);
                 for (int col = 0; col < dataGridView1.Columns.Count; col++)
                 {
@@ -971,6 +982,7 @@ namespace DcDBsView
                 }
                 catch (Exception err)
                 {
+                    oleDbConn.Close();
                     MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
@@ -998,6 +1010,7 @@ namespace DcDBsView
                 }
                 catch (Exception err)
                 {
+                    oleDbConn.Close();
                     MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
@@ -1038,6 +1051,7 @@ namespace DcDBsView
                 }
                 catch (Exception err)
                 {
+                    oleDbConn.Close();
                     MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
@@ -1073,9 +1087,11 @@ namespace DcDBsView
                 }
                 catch (Exception err)
                 {
+                    oleDbConn.Close();
                     MessageBox.Show(err.Message, "SQL 出错！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                oleDbConn.Close();
                 dataGridView1.Columns[yIndex].HeaderText = reName.fldName;
             }
         }
@@ -1296,8 +1312,8 @@ namespace DcDBsView
         //******打印页*********
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
         {
-            //记录总页数
-            printDocument1.DocumentName = GetTotalPage().ToString();
+            //记录总页数（预览时）：打印时保留打印任务名
+            if (printDocument1.PrintController.IsPreview) printDocument1.DocumentName = GetTotalPage().ToString();
             totalPage = 0;
             //初始化工作变量
             iRow = 0;//DataGridView的记录行
@@ -1384,14 +1400,14 @@ namespace DcDBsView
                             int j = 0;
                             foreach (DataGridViewColumn DGVCol in currentDGV.Columns)
                             {
-                                e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), new Rectangle((int)arrColumnLefts[j], iTopMargin,
+                                e.Graphics.FillRectangle(Brushes.LightGray, new Rectangle((int)arrColumnLefts[j], iTopMargin,
                                     (int)arrColumnWidths[j], this.iHeaderHeight));
                                 e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)arrColumnLefts[j], iTopMargin,
                                     (int)arrColumnWidths[j], this.iHeaderHeight));
-                                e.Graphics.DrawString(DGVCol.HeaderText, DGVCol.HeaderCell.InheritedStyle.Font,
-                                    new SolidBrush(DGVCol.HeaderCell.InheritedStyle.ForeColor),
-                                    new RectangleF((int)arrColumnLefts[j], iTopMargin,
-                                    (int)arrColumnWidths[j], iHeaderHeight), strFormat);
+                                using (SolidBrush brush = new SolidBrush(DGVCol.HeaderCell.InheritedStyle.ForeColor))
+                                    e.Graphics.DrawString(DGVCol.HeaderText, DGVCol.HeaderCell.InheritedStyle.Font, brush,
+                                        new RectangleF((int)arrColumnLefts[j], iTopMargin,
+                                        (int)arrColumnWidths[j], iHeaderHeight), strFormat);
                                 j += 1;
                             }
                             //打印页码
@@ -1400,6 +1416,8 @@ namespace DcDBsView
                             e.Graphics.DrawString("第  " + totalPage.ToString() + "  页", fnt, Brushes.Black,
                                 (e.MarginBounds.Left + (e.MarginBounds.Width - stringSize.Width) / 2),
                                 (e.MarginBounds.Top + e.MarginBounds.Height + (e.MarginBounds.Bottom - e.MarginBounds.Height) / 4));
+                            pageTitlefont.Dispose();
+                            fnt.Dispose();
                             bNewPage = false;
                             iTopMargin += iHeaderHeight;
                         }
@@ -1409,10 +1427,10 @@ namespace DcDBsView
                         {
                             if (Cel.Value != null)
                             {
-                                e.Graphics.DrawString(Cel.Value.ToString(), Cel.InheritedStyle.Font,
-                                    new SolidBrush(Cel.InheritedStyle.ForeColor),
-                                    new RectangleF((int)arrColumnLefts[iCell], iTopMargin, (int)arrColumnWidths[iCell],
-                                    iRowHeight), strFormat);
+                                using (SolidBrush brush = new SolidBrush(Cel.InheritedStyle.ForeColor))
+                                    e.Graphics.DrawString(Cel.Value.ToString(), Cel.InheritedStyle.Font, brush,
+                                        new RectangleF((int)arrColumnLefts[iCell], iTopMargin, (int)arrColumnWidths[iCell],
+                                        iRowHeight), strFormat);
                             }
                             e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)arrColumnLefts[iCell],
                                 iTopMargin, (int)arrColumnWidths[iCell], iRowHeight));
