@@ -17,8 +17,8 @@ namespace DcDBsView
 {
     public partial class DBsViewCom : UserControl
     {
-        int xIndex = -2;
-        int yIndex = -2;
+        int menuRowIndex = -2;
+        int menuColumnIndex = -2;
         int rowIndex = -1;
         int modifyRowIndex = -1;
         int m_ViewFlag = -1;
@@ -437,7 +437,7 @@ namespace DcDBsView
         {
             dataGridView1.Rows.Add();
             addOrModify = 1;
-            dataGridView1.Rows[xIndex].Selected = false;
+            dataGridView1.Rows[menuRowIndex].Selected = false;
             dataGridView1.Rows[0].Selected = false;
             editRowIndex = dataGridView1.Rows.Count - 2;
             dataGridView1.Rows[editRowIndex].Selected = true;
@@ -448,11 +448,11 @@ namespace DcDBsView
             if (MessageBox.Show("确定要修改此记录吗？", "提示", MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                editRowIndex = xIndex;
+                editRowIndex = menuRowIndex;
                 modifyRowValue = new string[dataGridView1.Columns.Count];
                 for (int i = 0; i < dataGridView1.Columns.Count; i++)
                 {
-                    modifyRowValue[i] = (string)dataGridView1.Rows[xIndex].Cells[i].Value;
+                    modifyRowValue[i] = (string)dataGridView1.Rows[menuRowIndex].Cells[i].Value;
                 }
                 GetDbPrimaryKey();
                 if (tablePK == null) return;
@@ -462,7 +462,7 @@ namespace DcDBsView
                     modifyRowPK = new string[tablePK.Rows.Count];
                     for (int i = 0; i < tablePK.Rows.Count; i++)
                     {
-                        modifyRowPK[i] = (string)dataGridView1.Rows[xIndex].Cells[pkIndex[i]].Value;
+                        modifyRowPK[i] = (string)dataGridView1.Rows[menuRowIndex].Cells[pkIndex[i]].Value;
                     }
                     bool blnEQ = false;
                     for (int i = 0; i < tablePKValue.Rows.Count; i++)
@@ -484,7 +484,7 @@ namespace DcDBsView
                     }
                 }
                 addOrModify = 2;
-                dataGridView1.Rows[xIndex].ReadOnly = false;
+                dataGridView1.Rows[menuRowIndex].ReadOnly = false;
             }
         }
 
@@ -521,7 +521,7 @@ namespace DcDBsView
                     for (int i = 0; i < dataGridView1.Columns.Count; i++)
                     {
                         string colTitle = dataGridView1.Columns[i].HeaderText;
-                        string colValue = (string)dataGridView1.Rows[xIndex].Cells[i].Value;
+                        string colValue = (string)dataGridView1.Rows[menuRowIndex].Cells[i].Value;
                         Type cType = table.Columns[i].DataType;
                         string strColType = cType.ToString();
                         if (strColType == "System.Byte[]" || strColType == "System.Guid"
@@ -539,7 +539,7 @@ namespace DcDBsView
                         {
                             if (dataGridView1.Columns[j].HeaderText == pkfld)
                             {
-                                string colValue = (string)dataGridView1.Rows[xIndex].Cells[j].Value;
+                                string colValue = (string)dataGridView1.Rows[menuRowIndex].Cells[j].Value;
                                 Type cType = table.Columns[j].DataType;
                                 string strColType = cType.ToString();
                                 if (strColType == "System.Byte[]" || strColType == "System.Object"
@@ -581,7 +581,7 @@ namespace DcDBsView
                 }
                 if (rtn > 0)
                 {
-                    dataGridView1.Rows.Remove(dataGridView1.Rows[xIndex]);
+                    dataGridView1.Rows.Remove(dataGridView1.Rows[menuRowIndex]);
                     if (rtn > 1)
                     {
                         LinkDataTable(conStr);
@@ -605,14 +605,14 @@ namespace DcDBsView
                     bool needRefresh = false;
                     foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                     {
-                        int S1INDEX = row.Index;
+                        int selRowIndex = row.Index;
                         strSql = "";
                         if (tablePK.Rows.Count < 1)
                         {
                             for (int i = 0; i < dataGridView1.Columns.Count; i++)
                             {
                                 string colTitle = dataGridView1.Columns[i].HeaderText;
-                                string colValue = (string)dataGridView1.Rows[S1INDEX].Cells[i].Value;
+                                string colValue = (string)dataGridView1.Rows[selRowIndex].Cells[i].Value;
                                 Type cType = table.Columns[i].DataType;
                                 string strColType = cType.ToString();
                                 if (strColType == "System.Byte[]" || strColType == "System.Guid"
@@ -630,7 +630,7 @@ namespace DcDBsView
                                 {
                                     if (dataGridView1.Columns[j].HeaderText == pkfld)
                                     {
-                                        string colValue = (string)dataGridView1.Rows[S1INDEX].Cells[j].Value;
+                                        string colValue = (string)dataGridView1.Rows[selRowIndex].Cells[j].Value;
                                         Type cType = table.Columns[j].DataType;
                                         string strColType = cType.ToString();
                                         if (strColType == "System.Byte[]" || strColType == "System.Object"
@@ -939,7 +939,7 @@ namespace DcDBsView
                     bool blnEQ = false;
                     for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
                     {
-                        if (i != xIndex)
+                        if (i != menuRowIndex)
                         {
                             for (int j = 0; j < dataGridView1.Columns.Count; j++)
                             {
@@ -996,7 +996,7 @@ namespace DcDBsView
         {
             FieldModify fldmodify = new FieldModify();
             fldmodify.srcTableName = dataTableName;
-            fldmodify.colName = dataGridView1.Columns[yIndex].HeaderText;
+            fldmodify.colName = dataGridView1.Columns[menuColumnIndex].HeaderText;
             fldmodify.driver = this.driver;
             if (fldmodify.ShowDialog() == DialogResult.OK)
             {
@@ -1020,7 +1020,7 @@ namespace DcDBsView
 
         private void TSMDelCol_Click(object sender, EventArgs e)
         {
-            string ColName = dataGridView1.Columns[yIndex].HeaderText;
+            string ColName = dataGridView1.Columns[menuColumnIndex].HeaderText;
             DialogResult drlt = MessageBox.Show("确定要删除字段“" + ColName + "”吗？", "数据库视窗", MessageBoxButtons.OKCancel);
             if (drlt == DialogResult.OK)
             {
@@ -1031,7 +1031,7 @@ namespace DcDBsView
                     GetDbPKValue();
                     for (int i = 0; i < tablePK.Rows.Count; i++)
                     {
-                        if (this.yIndex == pkIndex[i])
+                        if (this.menuColumnIndex == pkIndex[i])
                         {
                             string strMsg = "此字段不能被删除！\n“" + (string)tablePK.Rows[i][3]
                                 + "”列是“" + dataTableName + "”表的主键的组成部分，使用数据表视图时，无法删除主键。";
@@ -1056,15 +1056,15 @@ namespace DcDBsView
                     return;
                 }
                 oleDbConn.Close();
-                table.Columns.RemoveAt(yIndex);
-                dataGridView1.Columns.Remove(dataGridView1.Columns[yIndex]);
+                table.Columns.RemoveAt(menuColumnIndex);
+                dataGridView1.Columns.Remove(dataGridView1.Columns[menuColumnIndex]);
             }
         }
 
         private void TSMReName_Click(object sender, EventArgs e)
         {
             ReNameField reName = new ReNameField();
-            string ColName = dataGridView1.Columns[yIndex].HeaderText;
+            string ColName = dataGridView1.Columns[menuColumnIndex].HeaderText;
             reName.fldName = ColName;
             if (reName.ShowDialog() == DialogResult.OK)
             {
@@ -1092,7 +1092,7 @@ namespace DcDBsView
                     return;
                 }
                 oleDbConn.Close();
-                dataGridView1.Columns[yIndex].HeaderText = reName.fldName;
+                dataGridView1.Columns[menuColumnIndex].HeaderText = reName.fldName;
             }
         }
 
@@ -1547,9 +1547,9 @@ namespace DcDBsView
                             rtnEndEdit = 3;
                             if (rowIndex != e.RowIndex)
                             {
-                                DialogResult str = MessageBox.Show("索引或主关键字不能包含一个 空（null）值！",
+                                DialogResult drlt = MessageBox.Show("索引或主关键字不能包含一个 空（null）值！",
                                         "数据中心数据库视窗", MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning);
-                                if (str == DialogResult.Retry)
+                                if (drlt == DialogResult.Retry)
                                 {
                                     dataGridView1.Rows[rowIndex].Selected = false;
                                     dataGridView1.Rows[e.RowIndex].Selected = true;
@@ -1589,9 +1589,9 @@ namespace DcDBsView
                                 rtnEndEdit = 4;
                                 if (rowIndex != e.RowIndex)
                                 {
-                                    DialogResult str = MessageBox.Show("索引、主关键字和关系中不能包含重复的值！",
+                                    DialogResult drlt = MessageBox.Show("索引、主关键字和关系中不能包含重复的值！",
                                         "数据中心数据库视窗", MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning);
-                                    if (str == DialogResult.Retry)
+                                    if (drlt == DialogResult.Retry)
                                     {
                                         dataGridView1.Rows[rowIndex].Selected = false;
                                         dataGridView1.Rows[e.RowIndex].Selected = true;
@@ -1657,9 +1657,9 @@ namespace DcDBsView
                 }
                 else if (rtnEndEdit == 3)
                 {
-                    DialogResult str = MessageBox.Show("索引或主关键字不能包含一个 空（null）值！", "数据中心数据库视窗",
+                    DialogResult drlt = MessageBox.Show("索引或主关键字不能包含一个 空（null）值！", "数据中心数据库视窗",
                         MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning);
-                    if (str == DialogResult.Cancel)
+                    if (drlt == DialogResult.Cancel)
                     {
                         for (int col = 0; col < dataGridView1.Columns.Count; col++)
                         {
@@ -1673,9 +1673,9 @@ namespace DcDBsView
                 }
                 else if (rtnEndEdit == 4)
                 {
-                    DialogResult str = MessageBox.Show("索引、主关键字和关系中不能包含重复的值！", "数据中心数据库视窗",
+                    DialogResult drlt = MessageBox.Show("索引、主关键字和关系中不能包含重复的值！", "数据中心数据库视窗",
                                         MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning);
-                    if (str == DialogResult.Cancel)
+                    if (drlt == DialogResult.Cancel)
                     {
                         for (int col = 0; col < dataGridView1.Columns.Count; col++)
                         {
@@ -1708,8 +1708,8 @@ namespace DcDBsView
                     dataGridView1.ContextMenuStrip = null;
                     return;
                 }
-                xIndex = e.RowIndex;
-                yIndex = e.ColumnIndex;
+                menuRowIndex = e.RowIndex;
+                menuColumnIndex = e.ColumnIndex;
                 if ((e.RowIndex >= 0) && dataGridView1.Rows[e.RowIndex].Selected
                     && (dataGridView1.SelectedRows.Count > 1))
                 {
