@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using GemBox.ExcelLite;
 using MPIFRAMELib;
 using DCExecuteKLLib;
-using Microsoft.Win32;
 
 using System.Runtime.InteropServices;
 
@@ -157,8 +155,7 @@ namespace DcDBsView
                 try
                 {
                     string conStr = "";
-                    string driver = "";
-                    driver = dtSource.Substring(0, 4);
+                    string driver = dtSource.Substring(0, 4);
                     dtSource = dtSource.Substring(dtSource.IndexOf(':', 0)+3);
                 	// 解析URL
                         if (String.Compare(driver,"DBMS",true)==0)

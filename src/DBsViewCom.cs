@@ -9,8 +9,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using MPIFRAMELib;
-using DCExecuteKLLib;
 
 
 namespace DcDBsView
@@ -74,7 +72,7 @@ namespace DcDBsView
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), "数据库错误",
+                MessageBox.Show(err.Message, "数据库错误",
                     MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Warning);
                 return;
             }
@@ -88,7 +86,7 @@ namespace DcDBsView
             catch (Exception err)
             {
                 oleDbConn.Close();
-                MessageBox.Show(err.Message.ToString(), "数据库错误",
+                MessageBox.Show(err.Message, "数据库错误",
                     MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Warning);
                 return;
             }
@@ -103,7 +101,7 @@ namespace DcDBsView
             catch (Exception err)
             {
                 oleDbConn.Close();
-                MessageBox.Show(err.Message.ToString(), "数据库错误",
+                MessageBox.Show(err.Message, "数据库错误",
                     MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Warning);
                 return;
             }
@@ -127,7 +125,7 @@ namespace DcDBsView
             for (int i = 0; i < dataTable.Columns.Count; i++)
             {
                 DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.HeaderText = dataTable.Columns[i].Caption.ToString();
+                column.HeaderText = dataTable.Columns[i].Caption;
                 datagridview.Columns.Add(column);
             }
             for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -522,8 +520,7 @@ namespace DcDBsView
                     {
                         string colTitle = dataGridView1.Columns[i].HeaderText;
                         string colValue = (string)dataGridView1.Rows[menuRowIndex].Cells[i].Value;
-                        Type cType = table.Columns[i].DataType;
-                        string strColType = cType.ToString();
+                        string strColType = table.Columns[i].DataType.ToString();
                         if (strColType == "System.Byte[]" || strColType == "System.Guid"
                             || strColType == "System.Object") continue;
                         if (strSql != "") strSql += " AND ";
@@ -540,8 +537,7 @@ namespace DcDBsView
                             if (dataGridView1.Columns[j].HeaderText == pkfld)
                             {
                                 string colValue = (string)dataGridView1.Rows[menuRowIndex].Cells[j].Value;
-                                Type cType = table.Columns[j].DataType;
-                                string strColType = cType.ToString();
+                                string strColType = table.Columns[j].DataType.ToString();
                                 if (strColType == "System.Byte[]" || strColType == "System.Object"
                                     || strColType == "System.Guid")
                                 {
@@ -572,12 +568,10 @@ namespace DcDBsView
                     return;
                 }
                 oleDbConn.Close();
+                if (rtn == 0)
                 {
-                    if (rtn == 0)
-                    {
-                        MessageBox.Show("此记录无法删除，原因可能是含有非标准数据。", "提示");
-                        return;
-                    }
+                    MessageBox.Show("此记录无法删除，原因可能是含有非标准数据。", "提示");
+                    return;
                 }
                 if (rtn > 0)
                 {
@@ -613,8 +607,7 @@ namespace DcDBsView
                             {
                                 string colTitle = dataGridView1.Columns[i].HeaderText;
                                 string colValue = (string)dataGridView1.Rows[selRowIndex].Cells[i].Value;
-                                Type cType = table.Columns[i].DataType;
-                                string strColType = cType.ToString();
+                                string strColType = table.Columns[i].DataType.ToString();
                                 if (strColType == "System.Byte[]" || strColType == "System.Guid"
                                     || strColType == "System.Object") continue;
                                 if (strSql != "") strSql += " AND ";
@@ -631,8 +624,7 @@ namespace DcDBsView
                                     if (dataGridView1.Columns[j].HeaderText == pkfld)
                                     {
                                         string colValue = (string)dataGridView1.Rows[selRowIndex].Cells[j].Value;
-                                        Type cType = table.Columns[j].DataType;
-                                        string strColType = cType.ToString();
+                                        string strColType = table.Columns[j].DataType.ToString();
                                         if (strColType == "System.Byte[]" || strColType == "System.Object"
                                             || strColType == "System.Guid")
                                         {
@@ -705,8 +697,7 @@ namespace DcDBsView
                     strMdySql += "null";
                     continue;
                 }
-                Type cType = table.Columns[i].DataType;
-                string strColType = cType.ToString();
+                string strColType = table.Columns[i].DataType.ToString();
 
                 if (strColType == "System.Byte[]" || strColType == "System.Object"
                     || strColType == "System.Guid")
@@ -804,8 +795,7 @@ namespace DcDBsView
                         strMdySql += colTitle + "=null";
                         continue;
                     }
-                    Type cType = table.Columns[i].DataType;
-                    string strColType = cType.ToString();
+                    string strColType = table.Columns[i].DataType.ToString();
 
                     if (strColType == "System.Byte[]" || strColType == "System.Object"
                         || strColType == "System.Guid")
@@ -868,8 +858,7 @@ namespace DcDBsView
                 {
                     string colTitle = dataGridView1.Columns[i].HeaderText;
                     string colValue = modifyRowValue[i];
-                    Type cType = table.Columns[i].DataType;
-                    string strColType = cType.ToString();
+                    string strColType = table.Columns[i].DataType.ToString();
                     if (strColType == "System.Byte[]" || strColType == "System.Guid"
                         || strColType == "System.Object") continue;
                     if (strSql != "") strSql += " AND ";
@@ -882,8 +871,7 @@ namespace DcDBsView
                 {
                     string pkfld = tablePKValue.Columns[i].ColumnName;
                     string colValue = modifyRowPK[i];
-                    Type cType = tablePKValue.Columns[i].DataType;
-                    string strColType = cType.ToString();
+                    string strColType = tablePKValue.Columns[i].DataType.ToString();
                     if (strColType == "System.Byte[]" || strColType == "System.Object"
                         || strColType == "System.Guid")
                     {
@@ -1102,8 +1090,7 @@ namespace DcDBsView
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string exportFile = saveFileDialog1.FileName;
-                string s = Path.GetDirectoryName(exportFile);
-                exportPath = s;
+                exportPath = Path.GetDirectoryName(exportFile);
                 int rows = currentDGV.Rows.Count;
                 int columns = currentDGV.Columns.Count;
                 if (rows==1 || columns==0)
@@ -1360,8 +1347,8 @@ namespace DcDBsView
                     this.iHeaderHeight = 30;
                     foreach (DataGridViewColumn DGVCol in currentDGV.Columns)
                     {
-                        int iWidth = (int)Math.Floor((double)((double)DGVCol.Width
-                                        / (double)iTotalWidth * (double)e.MarginBounds.Width));
+                        int iWidth = (int)Math.Floor((double)DGVCol.Width
+                                        / iTotalWidth * e.MarginBounds.Width);
                         arrColumnLefts.Add(iLeftMargin);
                         arrColumnWidths.Add(iWidth);
                         iLeftMargin += iWidth;

@@ -2,11 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using MPIFRAMELib;
-using System.Data.OleDb; 
-using GemBox.ExcelLite;
-using Microsoft.Win32;
-using DCExecuteKLLib;
 
 
 namespace DcDBsView
